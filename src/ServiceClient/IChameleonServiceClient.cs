@@ -1,5 +1,4 @@
 using Chameleon.Common.Elements;
-using Chameleon.Common.Request;
 using Newtonsoft.Json;
 using Refit;
 using System.Threading.Tasks;

@@ -9,6 +9,10 @@ namespace Chameleon.Core.Navigation.NavActions
     public interface INavActionProvider
     {
         Dictionary<String, Action<Dictionary<String, String>>> Actions { get; }
+
+        /// <summary>
+        /// Looks up a named action that takes string key/value arguments.
+        /// </summary>
         Action<Dictionary<String, String>> GetActionFor(string name);
     }
 }

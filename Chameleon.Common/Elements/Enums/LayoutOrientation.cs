@@ -1,0 +1,8 @@
+namespace Chameleon.Common.Elements.Enums
+{
+    public enum LayoutOrientation
+    {
+        Vertical,
+        Horizontal
+    }
+}

@@ -1,0 +1,9 @@
+namespace Chameleon.Common.Elements.Enums
+{
+    public enum TextSize
+    {
+        Small,
+        Medium,
+        Large
+    }
+}

@@ -1,0 +1,9 @@
+namespace Chameleon.Common.Elements.Interface
+{
+    /// <summary>
+    ///     An element of a window.
+    /// </summary>
+    public interface IElement
+    {
+    }
+}
