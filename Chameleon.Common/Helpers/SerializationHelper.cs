@@ -13,6 +13,11 @@ namespace Chameleon.Common.Helpers
             TypeNameHandling = TypeNameHandling.Auto
         };
 
+        public static string BasicSerialize<T>(T value)
+        {
+            return JsonConvert.SerializeObject(value, _settings);
+        }
+
         public static T BasicDeserialize<T>(string json)
         {
             return JsonConvert.DeserializeObject<T>(json, _settings);

@@ -31,7 +31,8 @@ namespace Chameleon.Core.Navigation
                 return;
             }
 
-            await base.Navigate(path, presentationBundle);
+            // The resolved request is shown as it is, so no facade runs a second time.
+            await Navigate(mvxViewModelRequest, presentationBundle);
         }
     }
 }

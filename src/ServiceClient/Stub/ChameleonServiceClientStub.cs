@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Threading.Tasks;
 using Chameleon.Common.Elements;
+using Chameleon.Common.Helpers;
 
 namespace Chameleon.Core.ServiceClient.Stub
 {
@@ -32,7 +34,9 @@ namespace Chameleon.Core.ServiceClient.Stub
         {
             pageName = pageName ?? "home";
 
-            return Task.FromResult("");
+            var window = (language == "pl" ? ContentStub.ContentPl : ContentStub.ContentEn).FirstOrDefault(e => e.Id == pageName);
+
+            return Task.FromResult(window == null ? null : SerializationHelper.BasicSerialize(window));
         }
 
         /// <summary>
