@@ -1,8 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Chameleon.Common.Elements;
 using Chameleon.Common.Elements.Enums;
 using Chameleon.Common.UI;
+using Chameleon.Core.Blocks;
 using Chameleon.Core.Bootstrapper.BuilderElements;
 using Chameleon.Core.Bootstrapper.Interfaces;
 using Chameleon.Core.Translations;
@@ -50,6 +52,24 @@ namespace Chameleon.Core.Tests
 
             TestHost.Start("de");
             Assert.Equal("en", App.CurrentLanguage);
+        }
+
+        [Fact]
+        public void RegisterBlockKeepsEachBlockOnce()
+        {
+            var block = new TestBlock();
+
+            App.RegisterBlock(block);
+            App.RegisterBlock(block);
+
+            Assert.Single(App.Blocks, block);
+        }
+
+        private class TestBlock : IBlock
+        {
+            public Assembly ViewAssembly => typeof(TestBlock).Assembly;
+
+            public Assembly ViewModelAssembly => typeof(TestBlock).Assembly;
         }
     }
 }
