@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using Chameleon.Common.UI;
 using Chameleon.Core;
 using Chameleon.Core.Bootstrapper.BuilderElements;
 using Chameleon.Core.Navigation;
@@ -71,7 +72,7 @@ namespace Chameleon.Core.Tests
                 .SetAvailableLanguages(new[] { "en", "pl" })
                 .AddWindow(new WindowBuilder()
                     .SetId("home")
-                    .SetTopBar("Local home", Common.UI.Colors.DarkBlue)
+                    .SetTopBar("Local home", Colors.DarkBlue)
                     .SetHamburgerElements(new ContentBuilder()
                         .AddStandardHamburgerElement(null, "Home", null, "chameleon://content/home"))
                     .SetContentElements(new ContentBuilder().AddTitleText("Welcome")) as WindowBuilder);
