@@ -11,6 +11,8 @@ namespace Example
     /// </summary>
     public class ExampleApp : App
     {
+        private static readonly Color _darkBlue = new Color(18, 63, 109, 255);
+
         private readonly bool _online;
 
         public ExampleApp(bool online)
@@ -26,15 +28,15 @@ namespace Example
                 .SetAppId("example")
                 .SetOnLine(_online)
                 .SetAvailableLanguages(new[] { "en", "pl" })
-                .SetTopBarColor(new Color(18, 63, 109, 255))
+                .SetTopBarColor(_darkBlue)
                 .SetTopBarTextColor(Colors.White)
-                .SetHamburgerMenuColor(new Color(18, 63, 109, 255))
+                .SetHamburgerMenuColor(_darkBlue)
                 .SetHamburgerMenuTextColor(Colors.White)
                 .SetBackgroundColor(Colors.White)
                 .SetTextColor(Colors.Black)
                 .AddWindow(new WindowBuilder()
                     .SetId("home")
-                    .SetTopBar(Texts("Home", "Strona główna"), new Color(18, 63, 109, 255))
+                    .SetTopBar(Texts("Home", "Strona główna"), _darkBlue)
                     .SetHamburgerElements(Menu())
                     .SetContentElements(new ContentBuilder()
                         .SetScrollable(true)
@@ -60,7 +62,7 @@ namespace Example
                         .AddButton(Texts("Like", "Lubię to"), "chameleon://reaction/1?redirect=about")) as WindowBuilder)
                 .AddWindow(new WindowBuilder()
                     .SetId("about")
-                    .SetTopBar(Texts("About", "O aplikacji"), new Color(18, 63, 109, 255))
+                    .SetTopBar(Texts("About", "O aplikacji"), _darkBlue)
                     .SetHamburgerElements(Menu())
                     .SetContentElements(new ContentBuilder()
                         .AddTitleText(Texts("About", "O aplikacji"))
