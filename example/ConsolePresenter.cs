@@ -36,7 +36,7 @@ namespace Example
                         Console.WriteLine($"  {Translate(entry.Text)} ({Describe(entry.TextColor)}) -> {entry.NavUrl}");
                     }
                     break;
-                case ContentViewModel content:
+                case ContentViewModel content when content.WindowElement != null:
                     Console.WriteLine($"== {Translate(content.WindowElement.TopBarElement?.Title)} ==");
                     Print(content.WindowElement.ContentElements, 1);
                     break;

@@ -47,10 +47,10 @@ namespace Chameleon.Core
 
             foreach (var language in AvailableLanguages)
             {
-                AppContent.Add(language, new List<WindowElement>());
+                AppContent.TryAdd(language, new List<WindowElement>());
             }
 
-            if (!AppContent.ContainsKey(CurrentLanguage))
+            if (CurrentLanguage == null || !AppContent.ContainsKey(CurrentLanguage))
             {
                 CurrentLanguage = DefaultLanguage;
             }

@@ -100,6 +100,12 @@ namespace Chameleon.Core.ViewModels
 
                 WindowElement = windowElement;
 
+                // A page that no source holds is shown empty, without a menu, and is not cached.
+                if (windowElement == null)
+                {
+                    return;
+                }
+
                 await _navigationService.Navigate<MenuViewModel, WindowElement>(WindowElement);
 
                 await BlobCache.InMemory.InsertObject(key, windowElement, DateTimeOffset.Now.AddMinutes(1));

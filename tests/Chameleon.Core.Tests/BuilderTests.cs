@@ -52,6 +52,9 @@ namespace Chameleon.Core.Tests
 
             TestHost.Start("de");
             Assert.Equal("en", App.CurrentLanguage);
+
+            TestHost.Start(null);
+            Assert.Equal("en", App.CurrentLanguage);
         }
 
         [Fact]

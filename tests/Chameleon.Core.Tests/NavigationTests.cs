@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Chameleon.Common.Elements;
@@ -52,6 +53,9 @@ namespace Chameleon.Core.Tests
             var visits = host.Shown.OfType<ContentViewModel>().ToList();
             Assert.Equal(2, visits.Count);
             Assert.Equal(firstTitle, visits[1].WindowElement.TopBarElement.Title);
+
+            await NavigationHelper.HandleClickAction("chameleon://content/nowhere");
+            Assert.Null(Assert.IsType<ContentViewModel>(host.Shown.Last()).WindowElement);
         }
 
         [Fact]
@@ -73,6 +77,7 @@ namespace Chameleon.Core.Tests
         public async Task ActionLinksCallAndRouteAndUnknownActionsDoNothing()
         {
             var host = TestHost.Start();
+            CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
 
             await NavigationHelper.HandleClickAction("chameleon://action/callto?number=500600700");
             await NavigationHelper.HandleClickAction("chameleon://action/navigateToRoute?address=Gdansk");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Chameleon.Core.Presenter;
 using MvvmCross.Core.Navigation;
 using MvvmCross.Platform;
@@ -39,9 +40,9 @@ namespace Chameleon.Core.Navigation.NavActions
             }
             else
             {
-                // Parsed as float and widened to double, so precision is limited and parsing
-                // follows the current culture.
-                navigationService.ChangePresentation(new PresentationHints.NavigateToRouteHint(float.Parse(parameters["lat"]), float.Parse(parameters["long"])));
+                // Parsed as float and widened to double, so precision is limited; links always use
+                // a dot, whatever the current culture.
+                navigationService.ChangePresentation(new PresentationHints.NavigateToRouteHint(float.Parse(parameters["lat"], CultureInfo.InvariantCulture), float.Parse(parameters["long"], CultureInfo.InvariantCulture)));
             }
         }
 
