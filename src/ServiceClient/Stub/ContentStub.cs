@@ -25,7 +25,7 @@ namespace Chameleon.Core.ServiceClient.Stub
         /// Side menu shared by every Polish window; the separators and logo sit above the links so
         /// the first link starts below the image.
         /// </summary>
-        private static readonly ContainerElement _hamaburgerPl = new ContainerElement
+        private static readonly ContainerElement _hamburgerPl = new ContainerElement
         {
             BackgroundColor = _darkBlueColor,
             LayoutOrientation = LayoutOrientation.Vertical,
@@ -50,7 +50,7 @@ namespace Chameleon.Core.ServiceClient.Stub
         /// English menu; each entry keeps the same NavUrl as its Polish counterpart, so only the
         /// labels differ and both languages reach the same window ids.
         /// </summary>
-        private static readonly ContainerElement _hamaburgerEn = new ContainerElement
+        private static readonly ContainerElement _hamburgerEn = new ContainerElement
         {
             BackgroundColor = _darkBlueColor,
             LayoutOrientation = LayoutOrientation.Vertical,
@@ -80,7 +80,7 @@ namespace Chameleon.Core.ServiceClient.Stub
                 Id = "home",
                 TopBarElement = new TopBarElement{Title = "28.10.2017 GDAŃSK (Stub)pl",BackgroundColor = _darkBlueColor},
                 Language = null,
-                HamburgerElements = _hamaburgerPl,
+                HamburgerElements = _hamburgerPl,
                 ContentElements = new ContainerElement
                 {
                     BackgroundColor = _blackColor,
@@ -109,7 +109,7 @@ namespace Chameleon.Core.ServiceClient.Stub
                 Id = "home",
                 TopBarElement = new TopBarElement{Title = "28.10.2017 GDAŃSK (Stub)en",BackgroundColor = _darkBlueColor},
                 Language = null,
-                HamburgerElements = _hamaburgerEn,
+                HamburgerElements = _hamburgerEn,
                 ContentElements = new ContainerElement
                 {
                     BackgroundColor = _blackColor,
