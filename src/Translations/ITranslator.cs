@@ -19,7 +19,8 @@ namespace Chameleon.Core.Translations
         /// <summary>
         /// Set in-memory translations.
         /// </summary>
-        /// <param name="translations">Translations keyed by id.</param>
+        /// <param name="translations">Texts keyed by language.</param>
+        /// <returns>The new id the texts are stored under.</returns>
         string SetTranslation(Dictionary<string, string> translations);
     }
 }
